@@ -8,13 +8,6 @@ using GTA.Native;
 public partial class GTAvMAPCoord : Script
 {
     #region
-    Ped player;
-    string zapisati;
-    bool Nasoigraca;
-    bool modUkljucen;
-    string LokacijaFajlova;
-    
-    float stariX, stariY, stariZ;
     /// <summary>
     /// Saves only when X or Y has moved more than the threshold from the last saved point, so small
     /// moves and Z changes alone never rewrite the file.
@@ -79,6 +72,12 @@ public partial class GTAvMAPCoord : Script
         }
     }
     #endregion
+    void OnTick(object sender, EventArgs e)
+    {
+        player = Game.Player.Character;
+        Nasoigraca = player != null;
+        PosaljiKordinate();
+    }
     void OnKeyDown(object sender, KeyEventArgs e)
     {
     }
