@@ -68,7 +68,7 @@ public partial class GTAvMAPCoord : Script
                     stariZ = z;
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { GTA.UI.ShowSubtitle(ex.Message, 1060); }
         }
     }
     #endregion

@@ -10,7 +10,7 @@ public class GTAvMAPCoordTests
     // Runs the script in the stand-in host, as its start command does, with these input lines.
     static string Run(string input)
     {
-        File.Delete(Fajl);
+        if (File.Exists(Fajl)) File.Delete(Fajl);
         var output = new StringWriter();
         Console.SetIn(new StringReader(input));
         Console.SetOut(output);
@@ -44,5 +44,20 @@ public class GTAvMAPCoordTests
         Assert.Equal("xx:100yy:100zz:5", File.ReadAllText(Fajl));
         Run("dead\nkey PageDown\npos 300 100 5\n");
         Assert.False(File.Exists(Fajl));
+    }
+
+    [Fact]
+    public void ReportsAWriteThatFails()
+    {
+        // A folder in the file's place makes the write fail; the subtitle then names the file.
+        Directory.CreateDirectory(Fajl);
+        try
+        {
+            Assert.Contains(Fajl, Run("foot\nkey PageDown\npos 100 100 5\n"));
+        }
+        finally
+        {
+            Directory.Delete(Fajl);
+        }
     }
 }
