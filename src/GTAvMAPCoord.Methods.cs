@@ -98,9 +98,7 @@ public partial class GTAvMAPCoord : Script
         }
         else
         {
-            { 
-                modUkljucen = true;
-            }
+            modUkljucen = true;
         }
         if (modUkljucen)
         {
