@@ -43,16 +43,13 @@ public partial class GTAvMAPCoord : Script
                 }
                 else
                 {
-                    if (!player.IsInVehicle())
+                    if (player.IsInAir)
                     {
-                        if (player.IsInAir)
-                        {
-                            koliko = 18;
-                        }
-                        else
-                        {
-                            koliko = 4;
-                        }
+                        koliko = 18;
+                    }
+                    else
+                    {
+                        koliko = 4;
                     }
                 }
                 // Compares against the last saved point, not the last frame, so slow drift still
